@@ -90,7 +90,6 @@ namespace FileLocater {
             this.linkLabelAge.TabIndex = 8;
             this.linkLabelAge.TabStop = true;
             this.linkLabelAge.Text = "linkLabelAge";
-            this.linkLabelAge.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.toolTip.SetToolTip(this.linkLabelAge, "Current age of the index.\r\nClick for index options and to build the index");
             this.linkLabelAge.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelAge_LinkClicked);
             // 
