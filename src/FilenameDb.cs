@@ -77,22 +77,26 @@ namespace FileLocater
 		{
 			FileStream destStream = new FileStream(destFilename, FileMode.Create, FileAccess.ReadWrite);
 			BinaryWriter writer = new BinaryWriter(destStream, Encoding.UTF8);
-			
-			writer.Write(fileId);
-			writer.Write(fileVer);
-			writer.Write(indexDate.Ticks);
-			// The record count goes before the records so Load knows how many to read.
-			writer.Write(db.Count);
-
-			// write each record to the stream
-			foreach (Record r in db)
+			try
 			{
-				writer.Write(r.commonLength);
-				writer.Write(r.suffix);
-			}
+				writer.Write(fileId);
+				writer.Write(fileVer);
+				writer.Write(indexDate.Ticks);
+				// The record count goes before the records so Load knows how many to read.
+				writer.Write(db.Count);
 
-			writer.Close();
-			destStream.Close();
+				// write each record to the stream
+				foreach (Record r in db)
+				{
+					writer.Write(r.commonLength);
+					writer.Write(r.suffix);
+				}
+			}
+			finally
+			{
+				writer.Close();
+				destStream.Close();
+			}
 		}
 
 		public void Load(string srcFilename)
@@ -102,36 +106,40 @@ namespace FileLocater
 			db.Clear();
 			FileStream srcStream = new FileStream(srcFilename, FileMode.Open, FileAccess.Read);
 			BinaryReader reader = new BinaryReader(srcStream, Encoding.UTF8);
-			
-			// validate ID and version
-			int id = reader.ReadInt32();
-			if (id != fileId)
+			try
 			{
-				throw new ApplicationException(String.Format(Resources.FileLocaterFileNot, srcFilename));
+				// validate ID and version
+				int id = reader.ReadInt32();
+				if (id != fileId)
+				{
+					throw new ApplicationException(String.Format(Resources.FileLocaterFileNot, srcFilename));
+				}
+				int ver = reader.ReadInt32();
+				if (ver != fileVer)
+				{
+					throw new ApplicationException(String.Format(Resources.FileLocaterFileVersionMismatch, srcFilename));
+				}
+
+				// build date
+				Int64 ticks = reader.ReadInt64();
+				indexDate = new DateTime(ticks);
+
+				// read each name
+				int count = reader.ReadInt32();
+				// Records are only meaningful in file order, since each one depends on the path before
+				// it.
+				for (int i = 0; i < count; i++)
+				{
+					Int16 commonLength = reader.ReadInt16();
+					string suffix = reader.ReadString();
+					db.Add(new Record(commonLength, suffix));
+				}
 			}
-			int ver = reader.ReadInt32();
-			if (ver != fileVer)
+			finally
 			{
-				throw new ApplicationException(String.Format(Resources.FileLocaterFileVersionMismatch, srcFilename));
+				reader.Close();
+				srcStream.Close();
 			}
-
-			// build date
-			Int64 ticks = reader.ReadInt64();
-			indexDate = new DateTime(ticks);
-
-			// read each name
-			int count = reader.ReadInt32();
-			// Records are only meaningful in file order, since each one depends on the path before
-			// it.
-			for (int i = 0; i < count; i++)
-			{
-				Int16 commonLength = reader.ReadInt16();
-				string suffix = reader.ReadString();
-				db.Add(new Record(commonLength, suffix));
-			}
-
-			reader.Close();
-			srcStream.Close();
 		}
 
 		public void Stats(out int numFilenames, out int realSize, out int encodedSize)
