@@ -33,6 +33,7 @@ namespace FileLocater {
         private void Popup_OpenDialog(object sender, EventArgs e) {
             RunForm dlg = new RunForm(this.fileName);
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         private void Popup_OpenContainingFolder(object sender, EventArgs e) {

@@ -84,6 +84,7 @@ namespace FileLocater {
                 if (m.WParam.ToInt32() == IDM_ABOUTBOX) {
                     AboutForm dlg = new AboutForm();
                     dlg.ShowDialog();
+                    dlg.Dispose();
                 }
             }
             // Always passed on so the standard system commands keep working after the About item
@@ -339,6 +340,7 @@ namespace FileLocater {
                 ShowDbAge();
                 UpdateLocateButton();
             }
+            dlg.Dispose();
         }
 
         // Load in the locate index (if it exists).

@@ -93,6 +93,7 @@ namespace FileLocater
 				db = dlg.Db;
 				DialogResult = DialogResult.OK;
 			}
+			dlg.Dispose();
 		}
 
 		#endregion

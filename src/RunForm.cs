@@ -41,6 +41,7 @@ namespace FileLocater {
                 textBoxProgram.Text = dlg.FileName;
                 textBoxArguments.Text = "\"" + this.fileName + "\"";
             }
+            dlg.Dispose();
         }
 
         private void buttonOK_Click(object sender, EventArgs e) {

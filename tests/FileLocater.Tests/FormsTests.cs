@@ -79,12 +79,14 @@ namespace FileLocater.Tests {
             using (FileLocaterForm form = new FileLocaterForm()) {
                 form.Show();
                 string shown = null;
+                Form about = null;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 100;
                 timer.Tick += delegate {
                     foreach (Form open in Application.OpenForms) {
                         if (open is AboutForm) {
                             timer.Stop();
+                            about = open;
                             shown = FormHelper.Get<Label>(open, "labelTitle").Text + "|" + FormHelper.Get<Label>(open, "labelLicense").Text;
                             open.Close();
                             return;
@@ -97,6 +99,7 @@ namespace FileLocater.Tests {
                 typeof(FileLocaterForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { m });
 
                 Assert.Equal(Program.MyTitle + "|" + Resources.License, shown);
+                Assert.True(about.IsDisposed);
             }
         }
 
