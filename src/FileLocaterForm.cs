@@ -200,14 +200,19 @@ namespace FileLocater {
             FilenamePattern filePattern = data as FilenamePattern;
 
             string fnm;
-            // Runs until the shared sequencer is exhausted; a null return is the only stop signal.
-            while ((fnm = this.sequencer.GetNext()) != null) {
-                if (filePattern.IsMatch(fnm)) {
-                    AddMatch(fnm);
+            try {
+                // Runs until the shared sequencer is exhausted; a null return is the only stop signal.
+                while ((fnm = this.sequencer.GetNext()) != null) {
+                    if (filePattern.IsMatch(fnm)) {
+                        AddMatch(fnm);
+                    }
                 }
-            }
 
-            DecThreadsRunning();
+                DecThreadsRunning();
+            } catch (InvalidOperationException) {
+                // The window was closed during the search, so its handle is gone and there is
+                // nowhere left to show the results.
+            }
         }
 
         delegate void AddMatchDelegate(string filename);

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using FileLocater.Properties;
 using Xunit;
@@ -54,6 +55,40 @@ namespace FileLocater.Tests {
                 Settings.Default.Reload();
                 Assert.Equal(1, Settings.Default.LocateType);
                 Assert.Equal("DOCS", Settings.Default.LocatePatternMru[0]);
+            } finally {
+                File.Delete(Program.MyDbFnm);
+            }
+        }
+
+        [Fact]
+        public void SearchThreadEndsQuietlyWhenWindowClosesDuringSearch() {
+            FilenameDb db = new FilenameDb();
+            for (int i = 0; i < 300000; i++) {
+                db.Add("/data/d" + i);
+            }
+            db.Save(Program.MyDbFnm);
+            try {
+                FileLocaterForm form = new FileLocaterForm();
+                form.Show();
+                FormHelper.Get<ComboBox>(form, "comboBoxLocate").Text = "*";
+                FormHelper.Get<Button>(form, "buttonLocate").PerformClick();
+                form.Close();
+                Assert.True(form.IsDisposed);
+
+                // One more search thread, run here so that what it throws is seen: its next match
+                // goes to the closed window.
+                MethodInfo locateThread = typeof(FileLocaterForm).GetMethod("LocateThread", BindingFlags.Instance | BindingFlags.NonPublic);
+                Exception error = null;
+                Thread thread = new Thread(delegate () {
+                    try {
+                        locateThread.Invoke(form, new object[] { new GlobPattern("*") });
+                    } catch (Exception ex) {
+                        error = ex.InnerException;
+                    }
+                });
+                thread.Start();
+                thread.Join();
+                Assert.Null(error);
             } finally {
                 File.Delete(Program.MyDbFnm);
             }
