@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -63,35 +64,27 @@ namespace FileLocater.Tests {
         [Fact]
         public void SearchThreadEndsQuietlyWhenWindowClosesDuringSearch() {
             FilenameDb db = new FilenameDb();
-            for (int i = 0; i < 300000; i++) {
-                db.Add("/data/d" + i);
-            }
-            db.Save(Program.MyDbFnm);
-            try {
-                FileLocaterForm form = new FileLocaterForm();
-                form.Show();
-                FormHelper.Get<ComboBox>(form, "comboBoxLocate").Text = "*";
-                FormHelper.Get<Button>(form, "buttonLocate").PerformClick();
-                form.Close();
-                Assert.True(form.IsDisposed);
+            db.Add("/data/docs");
+            FileLocaterForm form = new FileLocaterForm();
+            form.Show();
+            form.Close();
+            Assert.True(form.IsDisposed);
 
-                // One more search thread, run here so that what it throws is seen: its next match
-                // goes to the closed window.
-                MethodInfo locateThread = typeof(FileLocaterForm).GetMethod("LocateThread", BindingFlags.Instance | BindingFlags.NonPublic);
-                Exception error = null;
-                Thread thread = new Thread(delegate () {
-                    try {
-                        locateThread.Invoke(form, new object[] { new GlobPattern("*") });
-                    } catch (Exception ex) {
-                        error = ex.InnerException;
-                    }
-                });
-                thread.Start();
-                thread.Join();
-                Assert.Null(error);
-            } finally {
-                File.Delete(Program.MyDbFnm);
-            }
+            // A search thread as buttonLocate_Click starts it, run here so that what it throws is
+            // seen: its first match goes to the closed window.
+            typeof(FileLocaterForm).GetField("sequencer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new FilenameDb.Sequencer(db));
+            MethodInfo locateThread = typeof(FileLocaterForm).GetMethod("LocateThread", BindingFlags.Instance | BindingFlags.NonPublic);
+            Exception error = null;
+            Thread thread = new Thread(delegate () {
+                try {
+                    locateThread.Invoke(form, new object[] { new GlobPattern("*") });
+                } catch (Exception ex) {
+                    error = ex.InnerException;
+                }
+            });
+            thread.Start();
+            thread.Join();
+            Assert.Null(error);
         }
 
         [Fact]
@@ -136,6 +129,32 @@ namespace FileLocater.Tests {
                 Assert.Equal(Program.MyTitle + "|" + Resources.License, shown);
                 Assert.True(about.IsDisposed);
             }
+        }
+
+        [Fact]
+        public void OpenDialogAndIndexDialogAreDisposedOnceClosed() {
+            List<Form> closed = new List<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate {
+                foreach (Form open in Application.OpenForms) {
+                    if (open is RunForm || open is IndexForm) {
+                        closed.Add(open);
+                        open.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            using (FileLocaterForm form = new FileLocaterForm()) {
+                form.Show();
+                typeof(FileContextMenu).GetMethod("Popup_OpenDialog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new FileContextMenu("/data/docs"), new object[] { null, EventArgs.Empty });
+                typeof(FileLocaterForm).GetMethod("BuildDb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            }
+            timer.Stop();
+
+            Assert.Equal(2, closed.Count);
+            Assert.All(closed, dialog => Assert.True(dialog.IsDisposed));
         }
 
         [Fact]
