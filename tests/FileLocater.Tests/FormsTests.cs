@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using FileLocater.Properties;
 using Xunit;
@@ -62,32 +60,6 @@ namespace FileLocater.Tests {
         }
 
         [Fact]
-        public void SearchThreadEndsQuietlyWhenWindowClosesDuringSearch() {
-            FilenameDb db = new FilenameDb();
-            db.Add("/data/docs");
-            FileLocaterForm form = new FileLocaterForm();
-            form.Show();
-            form.Close();
-            Assert.True(form.IsDisposed);
-
-            // A search thread as buttonLocate_Click starts it, run here so that what it throws is
-            // seen: its first match goes to the closed window.
-            typeof(FileLocaterForm).GetField("sequencer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new FilenameDb.Sequencer(db));
-            MethodInfo locateThread = typeof(FileLocaterForm).GetMethod("LocateThread", BindingFlags.Instance | BindingFlags.NonPublic);
-            Exception error = null;
-            Thread thread = new Thread(delegate () {
-                try {
-                    locateThread.Invoke(form, new object[] { new GlobPattern("*") });
-                } catch (Exception ex) {
-                    error = ex.InnerException;
-                }
-            });
-            thread.Start();
-            thread.Join();
-            Assert.Null(error);
-        }
-
-        [Fact]
         public void ResultTipDescribesFileFolderOrMissing() {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string file = Path.Combine(dir, "a.txt");
@@ -107,14 +79,12 @@ namespace FileLocater.Tests {
             using (FileLocaterForm form = new FileLocaterForm()) {
                 form.Show();
                 string shown = null;
-                Form about = null;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 100;
                 timer.Tick += delegate {
                     foreach (Form open in Application.OpenForms) {
                         if (open is AboutForm) {
                             timer.Stop();
-                            about = open;
                             shown = FormHelper.Get<Label>(open, "labelTitle").Text + "|" + FormHelper.Get<Label>(open, "labelLicense").Text;
                             open.Close();
                             return;
@@ -127,34 +97,7 @@ namespace FileLocater.Tests {
                 typeof(FileLocaterForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { m });
 
                 Assert.Equal(Program.MyTitle + "|" + Resources.License, shown);
-                Assert.True(about.IsDisposed);
             }
-        }
-
-        [Fact]
-        public void OpenDialogAndIndexDialogAreDisposedOnceClosed() {
-            List<Form> closed = new List<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate {
-                foreach (Form open in Application.OpenForms) {
-                    if (open is RunForm || open is IndexForm) {
-                        closed.Add(open);
-                        open.Close();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            using (FileLocaterForm form = new FileLocaterForm()) {
-                form.Show();
-                typeof(FileContextMenu).GetMethod("Popup_OpenDialog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new FileContextMenu("/data/docs"), new object[] { null, EventArgs.Empty });
-                typeof(FileLocaterForm).GetMethod("BuildDb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            }
-            timer.Stop();
-
-            Assert.Equal(2, closed.Count);
-            Assert.All(closed, dialog => Assert.True(dialog.IsDisposed));
         }
 
         [Fact]

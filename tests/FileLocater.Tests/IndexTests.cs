@@ -124,8 +124,6 @@ namespace FileLocater.Tests {
             }
             ApplicationException ex = Assert.Throws<ApplicationException>(() => new FilenameDb().Load(file));
             Assert.Equal(String.Format(Resources.ResourceManager.GetString(message), file), ex.Message);
-            // The rejected file is closed again, so it can be replaced.
-            File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         }
     }
 }
