@@ -137,8 +137,7 @@ namespace FileLocater {
             int numThreads = GetNumThreads();
             // The count is set to the full thread number before any thread starts, so an early
             // finisher cannot drive it to zero while others are still being launched.
-            Object tmp = this.threadsRunningLock;
-            lock (tmp) {
+            lock (this.threadsRunningLock) {
                 this.threadsRunning = numThreads;
             }
             this.Cursor = Cursors.WaitCursor;
@@ -218,8 +217,7 @@ namespace FileLocater {
         delegate void AddMatchDelegate(string filename);
 
         private void DecThreadsRunning() {
-            Object tmp = this.threadsRunningLock;
-            lock (tmp) {
+            lock (this.threadsRunningLock) {
                 if (--threadsRunning == 0) {
                     // Invoke blocks until the UI thread has run LocateThreadsFinished, and runs
                     // while the lock is held.
