@@ -154,8 +154,8 @@ namespace FileLocater
 		{
 			if (InvokeRequired)
 			{
-				IndexingCompleteDelegate complete = new IndexingCompleteDelegate(IndexingComplete);
-				BeginInvoke(complete, numFiles);
+				IndexingCompleteDelegate indexingComplete = new IndexingCompleteDelegate(IndexingComplete);
+				BeginInvoke(indexingComplete, numFiles);
 			}
 			else
 			{
